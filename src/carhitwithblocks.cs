@@ -67,7 +67,6 @@ public class carhitwithblocks : MonoBehaviour
                     }
                     gameObject.rigidbody.mass = 100;
                     this.gameObject.GetComponent<BoxCollider>().enabled = false;
-                    this.gameObject.GetComponent<BoxCollider>().enabled = false;
                     // After the retag this wreck no longer matches "destroyedTruck", so it deals
                     // damage only once.
                     this.gameObject.tag = "wreckedTruck";
