@@ -6,7 +6,7 @@ public class carhitwithblocks : MonoBehaviour
     GameObject blackTexture;
     GameObject gameOverTexture;
     GameObject health;
-    bool flag = true;
+    bool gameOverPending = true;
 
     void Start()
     {
@@ -29,12 +29,12 @@ public class carhitwithblocks : MonoBehaviour
 
             // The flag makes the labels and fade run once, though the engine sound is disabled
             // every frame.
-            if (flag)
+            if (gameOverPending)
             {
                 GameObject.Find("totalscorego").GetComponent<dfLabel>().Text = TruckHealth.score.ToString();
                 GameObject.Find("zombiekilledgo").GetComponent<dfLabel>().Text = TruckHealth.zombieKilled.ToString();
                 GameEnding();
-                flag = false;
+                gameOverPending = false;
                 return; 
             }
 
